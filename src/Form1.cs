@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using OxyPlot;
 using OxyPlot.Series;
-using OxyPlot.WindowsForms;
 using System.IO;
 using System.Xml.Serialization;
 using System.Drawing;
