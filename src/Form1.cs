@@ -525,7 +525,7 @@ namespace WIM_Calibration
                 int counter = 0;
                 if (Listening)
                 {
-                    if ((Message.AxleCountPerScale.Max() >= AxleMin) && (Message.AxleCountPerScale.Max() <= AxleMax))
+                    if ((Message.AxleCountPerScale.Max() >= AxleMin) && (Message.AxleCountPerScale.Max() <= AxleMax) && (Message.Speed >= SpdMin) && (Message.Speed <= SpdMax))
                     {
                         if (!IsHandleCreated)
                         {

@@ -1,4 +1,3 @@
-using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -6,21 +5,17 @@ using Xunit;
 
 namespace WIM_Calibration.Tests
 {
-    public class StartTests
+    public class StartTests : WindowTest
     {
         [Fact]
         public void BothCalibrationWindowsOpenOnTheSetupsController()
         {
-            ControllerSetup setup = new ControllerSetup();
-            setup.Show();
-            setup.btnAutoCal.PerformClick();
-            setup.btnManualCal.PerformClick();
-            DynCalibration dynCal = Application.OpenForms.OfType<DynCalibration>().Last();
-            FullCalibration fullCal = Application.OpenForms.OfType<FullCalibration>().Last();
-            Assert.Same(setup.localSPP, dynCal.localSPP);
+            DynCalibration dynCal = OpenAuto();
+            FullCalibration fullCal = OpenManual();
+            Assert.Same(Road, dynCal.localSPP);
+            Assert.Same(Road, fullCal.localSPP);
             Assert.Equal("1.0000", dynCal.Current1.Text);
             Assert.Equal("Version: WIM controller stand-in 1.0", fullCal.LblVersion.Text);
-            setup.Close();
         }
     }
 }
