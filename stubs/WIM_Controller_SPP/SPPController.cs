@@ -129,12 +129,12 @@ namespace WIM_Controller_SPP
 
         public void GetFirmwareSettings()
         {
-            SendSettings(1, 5, 9);
+            SendSettings(-1, 1, 5, 9);
         }
 
         public void GetFirmwareSettings(short scale)
         {
-            SendSettings((scale - 1) / 4 * 4 + 1);
+            SendSettings(scale - 1, (scale - 1) / 4 * 4 + 1);
         }
 
         public void ResetBoard(string scale)
@@ -293,18 +293,19 @@ namespace WIM_Controller_SPP
             Jitter_Received?.Invoke(Send(j), EventArgs.Empty);
         }
 
-        private void SendSettings(params int[] boards)
+        private void SendSettings(int asked, params int[] boards)
         {
             boards = boards.Where(b => b <= WeighingScales()).ToArray();
             foreach (int board in boards)
             {
+                int first = asked < 0 ? board - 1 : asked;
                 SPPFirmwareMessage m = new SPPFirmwareMessage();
                 m.ScaleNumber = board;
                 m.Firmware = FirmwareVersion;
                 m.NumberOfScales = numberOfScales;
-                m.Threshold = threshold[board - 1];
-                m.SpeedLimit = speedLimit[board - 1];
-                m.LoadCellType = loadCellType[board - 1];
+                m.Threshold = threshold[first];
+                m.SpeedLimit = speedLimit[first];
+                m.LoadCellType = loadCellType[first];
                 m.SingleLane = singleLane;
                 Array.Copy(dynamicFactor, board - 1, m.DynamicConversionFactor, 0, 4);
                 Array.Copy(staggerFactor, board - 1, m.StaggerConversionFactor, 0, 4);

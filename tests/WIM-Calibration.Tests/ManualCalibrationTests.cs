@@ -52,15 +52,17 @@ namespace WIM_Calibration.Tests
             fullCal.btnDynamicFactor.PerformClick();
             fullCal.txtStagger.Text = "0.9876";
             fullCal.btnStagger.PerformClick();
+            fullCal.cboScale.SelectedIndex = 2;
+            Assert.Equal("1", fullCal.txtDynamicFactor.Text);
             fullCal.txtThreshold.Text = "33";
             fullCal.btnThreshold.PerformClick();
             fullCal.txtSpeed.Text = "44";
             fullCal.btnSpeedLimit.PerformClick();
-            fullCal.cboScale.SelectedIndex = 2;
-            Assert.Equal("1", fullCal.txtDynamicFactor.Text);
             fullCal.cboScale.SelectedIndex = 1;
             Assert.Equal("1.0123", fullCal.txtDynamicFactor.Text);
             Assert.Equal("0.9876", fullCal.txtStagger.Text);
+            Assert.Equal("25", fullCal.txtThreshold.Text);
+            fullCal.cboScale.SelectedIndex = 2;
             Assert.Equal("33", fullCal.txtThreshold.Text);
             Assert.Equal("44", fullCal.txtSpeed.Text);
         }
