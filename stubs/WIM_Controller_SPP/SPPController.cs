@@ -225,7 +225,7 @@ namespace WIM_Controller_SPP
             veh.ScaleAxleIdWeight = new double[12, axles];
             veh.AxleWeight = new double[axles];
             veh.DualTires = tires.Select(t => t == 'D').ToArray();
-            veh.TireWidth = new double[0];
+            veh.TireWidth = new double[8];
             for (int s = 0; s < n; s++)
             {
                 veh.AxleCountPerScale[s] = axles;

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -195,7 +196,9 @@ namespace WIM_Calibration.Tests
             Assert.StartsWith("Date;Time;Total Weight;Speed;Min Max Speed Ratio;", vehLog[0]);
             string[] truck = vehLog[1].Split(';');
             Assert.Equal(new[] { "80000", "55", "1", "1 6000 0", "2 4250 4250" }, truck.Skip(2).Take(5));
-            Assert.Equal(Enumerable.Repeat("55", 5), truck.Skip(13).Take(5));
+            List<string> header = vehLog[0].Split(';').ToList();
+            Assert.Equal(Enumerable.Repeat("55", 5), truck.Skip(header.IndexOf("Axle 1 Avg Speed")).Take(5));
+            Assert.Equal("6000", truck[header.IndexOf("Scale 1 Axle 1 Weight")]);
             Assert.Equal("1", vehLog[2].Split(';')[4]);
             Assert.DoesNotContain(vehLog, line => line.Contains("Vehicle Missed"));
             Assert.Equal(52, File.ReadAllLines("VehLogTimes.txt").Length);
