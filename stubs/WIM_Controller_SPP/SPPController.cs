@@ -129,12 +129,12 @@ namespace WIM_Controller_SPP
 
         public void GetFirmwareSettings()
         {
-            SendSettings(-1, 1, 5, 9);
+            SendSettings(0, 4, 8);
         }
 
         public void GetFirmwareSettings(short scale)
         {
-            SendSettings(scale - 1, (scale - 1) / 4 * 4 + 1);
+            SendSettings(scale - 1);
         }
 
         public void ResetBoard(string scale)
@@ -293,25 +293,26 @@ namespace WIM_Controller_SPP
             Jitter_Received?.Invoke(Send(j), EventArgs.Empty);
         }
 
-        private void SendSettings(int asked, params int[] boards)
+        // Each scale's board answers, with that scale's threshold, speed limit and load cell type.
+        private void SendSettings(params int[] scales)
         {
-            boards = boards.Where(b => b <= WeighingScales()).ToArray();
-            foreach (int board in boards)
+            scales = scales.Where(s => s / 4 * 4 < WeighingScales()).ToArray();
+            foreach (int s in scales)
             {
-                int first = asked < 0 ? board - 1 : asked;
+                int board = s / 4 * 4 + 1;
                 SPPFirmwareMessage m = new SPPFirmwareMessage();
                 m.ScaleNumber = board;
                 m.Firmware = FirmwareVersion;
                 m.NumberOfScales = numberOfScales;
-                m.Threshold = threshold[first];
-                m.SpeedLimit = speedLimit[first];
-                m.LoadCellType = loadCellType[first];
+                m.Threshold = threshold[s];
+                m.SpeedLimit = speedLimit[s];
+                m.LoadCellType = loadCellType[s];
                 m.SingleLane = singleLane;
                 Array.Copy(dynamicFactor, board - 1, m.DynamicConversionFactor, 0, 4);
                 Array.Copy(staggerFactor, board - 1, m.StaggerConversionFactor, 0, 4);
                 Firmware_Settings_Received?.Invoke(Send(m), EventArgs.Empty);
             }
-            if (boards.Length > 0)
+            if (scales.Length > 0)
             {
                 SPPFirmwareMessage2 m2 = new SPPFirmwareMessage2();
                 m2.Threshold = dualTireThreshold;
