@@ -281,7 +281,7 @@ namespace WIM_Calibration
                     if (message.ScaleNumber == 1)
                     {
                         string str2 = this.strCBOScale;
-                        if (str2 != null)
+                        if (str2 != null && !str2.Equals("@"))
                         {
                             if (str2.Equals("A"))
                             {
@@ -315,7 +315,7 @@ namespace WIM_Calibration
                     else if (message.ScaleNumber == 5)
                     {
                         string str3 = this.strCBOScale;
-                        if (str3 != null)
+                        if (str3 != null && !str3.Equals("@"))
                         {
                             if (str3.Equals("E"))
                             {

@@ -42,6 +42,10 @@ namespace WIM_Calibration.Tests
             Assert.Equal("0.96", fullCal.txtStagger.Text);
             Assert.Equal("6", fullCal.cboNumOfScales.Text);
             Assert.Equal("Version: WIM controller stand-in 1.0", fullCal.LblVersion.Text);
+            fullCal.cboScale.SelectedIndex = 0;
+            Assert.Equal("Version: WIM controller stand-in 1.0", fullCal.LblVersion.Text);
+            Assert.Equal("25", fullCal.txtThreshold.Text);
+            Assert.Equal("30", fullCal.txtSpeed.Text);
         }
 
         [Fact]
