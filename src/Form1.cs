@@ -267,6 +267,15 @@ namespace WIM_Calibration
 
 
             }
+            finally
+            {
+                g.Dispose();
+                bmpWheel.Dispose();
+                bmpWheelSingle.Dispose();
+                bmpWheelDual.Dispose();
+                bmpFront.Dispose();
+                bmpError.Dispose();
+            }
             return myBitmap;
         }
 
@@ -321,9 +330,12 @@ namespace WIM_Calibration
             {
                 Console.WriteLine("Logging Error " + ex.Message);
 
-                DualTireLogger.WriteLine("Vehicle Missed");
-                DualTireLogger.Flush();
-                DualTireLogger.Close();
+                if (DualTireLogger != null)
+                {
+                    DualTireLogger.WriteLine("Vehicle Missed");
+                    DualTireLogger.Flush();
+                    DualTireLogger.Close();
+                }
             }
         }
 
@@ -334,6 +346,7 @@ namespace WIM_Calibration
             localSPP.Firmware_Settings_Received -= localSPP_Firmware_Settings_Received;
             localSPP.Dynamic_Weight_Received -= localSPP_Dynamic_Weight_Received;
             localSPP.Dual_Tire_Received -= LocalSPP_Dual_Tire_Received;
+            localSPP.Jitter_Received -= LocalSPP_Jitter_Received;
 
             timer1.Dispose();
         }
@@ -411,9 +424,9 @@ namespace WIM_Calibration
                     }
                 }));
             }
-            catch
+            catch (Exception ex)
             {
-
+                Console.WriteLine("Error with Settings Event: " + ex.Message);
             }
         }
         private void localSPP_StaggeredWeight_received(double Value1, double Value2, double time, EventArgs e)
@@ -896,23 +909,25 @@ namespace WIM_Calibration
         private void ValidateFilters()
         {
             string stTemp = txtAxles.Text;
+            int iAxles;
             if (stTemp.Contains('-'))
             {
                 stTemp = stTemp.Substring(0, stTemp.IndexOf('-'));
-                if (Int32.TryParse(stTemp, out AxleMin))
+                if (Int32.TryParse(stTemp, out iAxles))
                 {
-
+                    AxleMin = iAxles;
                 }
                 stTemp = txtAxles.Text.Substring(txtAxles.Text.IndexOf('-') + 1);
-                if (Int32.TryParse(stTemp, out AxleMax))
+                if (Int32.TryParse(stTemp, out iAxles))
                 {
-
+                    AxleMax = iAxles;
                 }
             }
             else
             {
-                if (Int32.TryParse(stTemp, out AxleMin))
+                if (Int32.TryParse(stTemp, out iAxles))
                 {
+                    AxleMin = iAxles;
                     AxleMax = AxleMin;
                 }
 
@@ -931,9 +946,10 @@ namespace WIM_Calibration
             {
                 txtAxles.Text = AxleMin.ToString() + "-" + AxleMax.ToString();
             }
-            if (double.TryParse(txtMin.Text, out SpdMin)) { }
+            double dSpd;
+            if (double.TryParse(txtMin.Text, out dSpd)) { SpdMin = dSpd; }
 
-            if (double.TryParse(txtMax.Text, out SpdMax)) { }
+            if (double.TryParse(txtMax.Text, out dSpd)) { SpdMax = dSpd; }
 
 
             if (SpdMin > SpdMax)
@@ -1038,9 +1054,12 @@ namespace WIM_Calibration
             {
                 Console.WriteLine("Logging Error in dualtiredebug " + ex.Message);
 
-                file.WriteLine("Vehicle Missed");
-                file.Flush();
-                file.Close();
+                if (file != null)
+                {
+                    file.WriteLine("Vehicle Missed");
+                    file.Flush();
+                    file.Close();
+                }
 
             }
         }
@@ -1138,9 +1157,12 @@ namespace WIM_Calibration
             {
                 Console.WriteLine("Logging Error in LogVehComplete" + ex.Message);
 
-                file.WriteLine("Vehicle Missed");
-                file.Flush();
-                file.Close();
+                if (file != null)
+                {
+                    file.WriteLine("Vehicle Missed");
+                    file.Flush();
+                    file.Close();
+                }
 
             }
         }
@@ -1181,9 +1203,12 @@ namespace WIM_Calibration
             {
                 Console.WriteLine("Logging Error in LogVehCompleteWithTimes " + ex.Message);
 
-                file.WriteLine("Vehicle Missed");
-                file.Flush();
-                file.Close();
+                if (file != null)
+                {
+                    file.WriteLine("Vehicle Missed");
+                    file.Flush();
+                    file.Close();
+                }
 
             }
         }
@@ -1246,8 +1271,11 @@ namespace WIM_Calibration
             {
                 Console.WriteLine(ex.Message);
 
-                file.Flush();
-                file.Close();
+                if (file != null)
+                {
+                    file.Flush();
+                    file.Close();
+                }
 
             }
         }

@@ -52,6 +52,8 @@ namespace WIM_Calibration
         {
             this.parentCal.deleteRecord(this);
             this.Parent.Controls.Remove(this);
+            this.Dispose();
+            this.thisRun.vehImage.Dispose();
         }
 
         private void InitializeComponent()

@@ -188,7 +188,7 @@ namespace WIM_Calibration.Tests
         [Fact]
         public void EveryVehicleLoggedOrFilteredIsWrittenToTheLogs()
         {
-            OpenLogging();
+            DynCalibration dynCal = OpenLogging();
             Road.Weigh(Truck + " SDDDD");
             Road.Weigh(EightAxles);
             string[] vehLog = File.ReadAllLines("VehLog.txt");
@@ -204,6 +204,12 @@ namespace WIM_Calibration.Tests
             Assert.Equal(52, File.ReadAllLines("VehLogTimes.txt").Length);
             Assert.Equal(52, File.ReadAllLines("WeightLog.txt").Length);
             Assert.Equal(5, File.ReadAllLines("DualLog.txt").Length);
+            using (new FileStream("VehLog.txt", FileMode.Open, FileAccess.Read, FileShare.None))
+            {
+                Road.Weigh(Truck);
+            }
+            Assert.Equal(2, dynCal.RunCtrs.Count);
+            Assert.Equal(3, File.ReadAllLines("VehLog.txt").Length);
         }
 
         [Fact]
