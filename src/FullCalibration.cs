@@ -87,9 +87,9 @@ namespace WIM_Calibration
                 this.localSPP.ConsoleOutputEnabled = true;
                 this.localSPP.GetFirmwareSettings();
             }
-            catch (Exception exception1)
+            catch (Exception ex)
             {
-                Console.WriteLine(exception1.Message);
+                Console.WriteLine(ex.Message);
             }
             ToolTip tooltip = new ToolTip();
             tooltip.AutoPopDelay = 20000;
@@ -173,8 +173,7 @@ namespace WIM_Calibration
                     else
                     {
                         double weight = Message.WheelWeight;
-                        double num = graduations;
-                        weight = Math.Round((double)(weight / num), 0) * num;
+                        weight = Math.Round(weight / graduations, 0) * graduations;
                         lblLiveRead.Text = weight.ToString();
                         lblJitter.Text = "Jitter: " + Message.Jitter.ToString();
                         lblStatus.Text = "Status: " + Message.Errors.PriorityError.ToString();
@@ -195,30 +194,29 @@ namespace WIM_Calibration
                 {
                     if (Message.ScaleNumber == 1)
                     {
-                        string str = this.strCBOScale;
-                        if (!str.Equals("@"))
+                        if (!this.strCBOScale.Equals("@"))
                         {
-                            if (str.Equals("A"))
+                            if (this.strCBOScale.Equals("A"))
                             {
                                 lblJitter.Text = "Jitter: " + Message.Jitter[0].ToString();
                                 lblStatus.Text = "Status:" + Message.ScaleErr[0].PriorityError.ToString();
                             }
-                            else if (str.Equals("B"))
+                            else if (this.strCBOScale.Equals("B"))
                             {
                                 lblJitter.Text = "Jitter: " + Message.Jitter[1].ToString();
                                 lblStatus.Text = "Status:" + Message.ScaleErr[1].PriorityError.ToString();
                             }
-                            else if (str.Equals("C"))
+                            else if (this.strCBOScale.Equals("C"))
                             {
                                 lblJitter.Text = "Jitter: " + Message.Jitter[2].ToString();
                                 lblStatus.Text = "Status:" + Message.ScaleErr[2].PriorityError.ToString();
                             }
-                            else if (str.Equals("D"))
+                            else if (this.strCBOScale.Equals("D"))
                             {
                                 lblJitter.Text = "Jitter: " + Message.Jitter[3].ToString();
                                 lblStatus.Text = "Status:" + Message.ScaleErr[3].PriorityError.ToString();
                             }
-                            else if (str.Equals("E"))
+                            else if (this.strCBOScale.Equals("E"))
                             {
                                 lblJitter.Text = "Jitter: " + Message.Jitter[4].ToString();
                                 lblStatus.Text = "Status:" + Message.ScaleErr[4].PriorityError.ToString();
@@ -232,25 +230,24 @@ namespace WIM_Calibration
                     }
                     else if (Message.ScaleNumber == 5)
                     {
-                        string str2 = this.strCBOScale;
-                        if (!str2.Equals("@"))
+                        if (!this.strCBOScale.Equals("@"))
                         {
-                            if (str2.Equals("E"))
+                            if (this.strCBOScale.Equals("E"))
                             {
                                 lblJitter.Text = "Jitter: " + Message.Jitter[1].ToString();
                                 lblStatus.Text = "Status:" + Message.ScaleErr[1].PriorityError.ToString();
                             }
-                            else if (str2.Equals("F"))
+                            else if (this.strCBOScale.Equals("F"))
                             {
                                 lblJitter.Text = "Jitter: " + Message.Jitter[2].ToString();
                                 lblStatus.Text = "Status:" + Message.ScaleErr[2].PriorityError.ToString();
                             }
-                            else if (str2.Equals("G"))
+                            else if (this.strCBOScale.Equals("G"))
                             {
                                 lblJitter.Text = "Jitter: " + Message.Jitter[3].ToString();
                                 lblStatus.Text = "Status:" + Message.ScaleErr[3].PriorityError.ToString();
                             }
-                            else if (str2.Equals("H"))
+                            else if (this.strCBOScale.Equals("H"))
                             {
                                 lblJitter.Text = "Jitter: " + Message.Jitter[4].ToString();
                                 lblStatus.Text = "Status:" + Message.ScaleErr[4].PriorityError.ToString();
@@ -276,37 +273,35 @@ namespace WIM_Calibration
             {
                 base.Invoke(new MethodInvoker(() =>
                 {
-                    int num;
-                    int num2;
+                    int index;
                     if (message.ScaleNumber == 1)
                     {
-                        string str2 = this.strCBOScale;
-                        if (str2 != null && !str2.Equals("@"))
+                        if (this.strCBOScale != null && !this.strCBOScale.Equals("@"))
                         {
-                            if (str2.Equals("A"))
+                            if (this.strCBOScale.Equals("A"))
                             {
-                                num2 = 0;
+                                index = 0;
                             }
-                            else if (str2.Equals("B"))
+                            else if (this.strCBOScale.Equals("B"))
                             {
-                                num2 = 1;
+                                index = 1;
                             }
-                            else if (str2.Equals("C"))
+                            else if (this.strCBOScale.Equals("C"))
                             {
-                                num2 = 2;
+                                index = 2;
                             }
                             else
                             {
-                                if (!str2.Equals("D"))
+                                if (!this.strCBOScale.Equals("D"))
                                 {
                                     return;
                                 }
-                                num2 = 3;
+                                index = 3;
                             }
-                            txtDynamicFactor.Text = message.DynamicConversionFactor[num2].ToString();
-                            if (num2 < 4)
+                            txtDynamicFactor.Text = message.DynamicConversionFactor[index].ToString();
+                            if (index < 4)
                             {
-                                txtStagger.Text = message.StaggerConversionFactor[num2].ToString();
+                                txtStagger.Text = message.StaggerConversionFactor[index].ToString();
                             }
                         }
                         cboNumOfScales.SelectedItem = message.NumberOfScales.ToString();
@@ -314,33 +309,32 @@ namespace WIM_Calibration
                     }
                     else if (message.ScaleNumber == 5)
                     {
-                        string str3 = this.strCBOScale;
-                        if (str3 != null && !str3.Equals("@"))
+                        if (this.strCBOScale != null && !this.strCBOScale.Equals("@"))
                         {
-                            if (str3.Equals("E"))
+                            if (this.strCBOScale.Equals("E"))
                             {
-                                num = 0;
+                                index = 0;
                             }
-                            else if (str3.Equals("F"))
+                            else if (this.strCBOScale.Equals("F"))
                             {
-                                num = 1;
+                                index = 1;
                             }
-                            else if (str3.Equals("G"))
+                            else if (this.strCBOScale.Equals("G"))
                             {
-                                num = 2;
+                                index = 2;
                             }
                             else
                             {
-                                if (!str3.Equals("H"))
+                                if (!this.strCBOScale.Equals("H"))
                                 {
                                     return;
                                 }
-                                num = 3;
+                                index = 3;
                             }
-                            txtDynamicFactor.Text = message.DynamicConversionFactor[num].ToString();
-                            if (num < 4)
+                            txtDynamicFactor.Text = message.DynamicConversionFactor[index].ToString();
+                            if (index < 4)
                             {
-                                txtStagger.Text = message.StaggerConversionFactor[num].ToString();
+                                txtStagger.Text = message.StaggerConversionFactor[index].ToString();
                             }
                         }
                     }
@@ -440,8 +434,8 @@ namespace WIM_Calibration
         {
             try
             {
-                double num = double.Parse(this.txtDynamicFactor.Text);
-                int dynamicCalScale = (int)Math.Round((double)(num * 10000.0));
+                double factor = double.Parse(this.txtDynamicFactor.Text);
+                int dynamicCalScale = (int)Math.Round(factor * 10000.0);
                 this.localSPP.EnableCalibration(this.strCBOScale);
                 this.localSPP.SetDynamicFactor(Convert.ToChar(this.strCBOScale), dynamicCalScale);
             }
@@ -455,8 +449,8 @@ namespace WIM_Calibration
         {
             try
             {
-                double num = double.Parse(this.txtStagger.Text);
-                int staggerCalScale = (int)Math.Round((double)(num * 10000.0));
+                double factor = double.Parse(this.txtStagger.Text);
+                int staggerCalScale = (int)Math.Round(factor * 10000.0);
                 this.localSPP.EnableCalibration(this.strCBOScale);
                 Thread.Sleep(10);
                 this.localSPP.SetStaggerFactor(Convert.ToChar(this.strCBOScale), staggerCalScale);
@@ -510,9 +504,9 @@ namespace WIM_Calibration
         {
             try
             {
-                int staticCalScale = int.Parse(this.txtStatic.Text);
+                int calPointWeight = int.Parse(this.txtStatic.Text);
                 this.localSPP.EnableCalibration(this.strCBOScale);
-                this.localSPP.SetStaticCalPoint(Convert.ToChar(this.strCBOScale), staticCalScale);
+                this.localSPP.SetStaticCalPoint(Convert.ToChar(this.strCBOScale), calPointWeight);
             }
             catch
             {
@@ -534,9 +528,9 @@ namespace WIM_Calibration
                     this.localSPP.SetLoadCellType(6, this.strCBOScale);
                 }
             }
-            catch (Exception exception1)
+            catch (Exception ex)
             {
-                MessageBox.Show("Error Setting LC Type: " + exception1.Message);
+                MessageBox.Show("Error Setting LC Type: " + ex.Message);
             }
         }
 
@@ -549,9 +543,9 @@ namespace WIM_Calibration
                 else
                     localSPP.SetNumberOfScales(9, "@");
             }
-            catch (Exception exception1)
+            catch (Exception ex)
             {
-                MessageBox.Show("Error Setting Number of Scales: " + exception1.Message);
+                MessageBox.Show("Error Setting Number of Scales: " + ex.Message);
             }
         }
 
@@ -596,7 +590,7 @@ namespace WIM_Calibration
             }
         }
 
-        private void btnRadioSettings_Click(object sender, EventArgs e)
+        private void btnSingleDualSettings_Click(object sender, EventArgs e)
         {
             if (cboSingleDualLane.SelectedItem.ToString() == "Single Lane")
             {
@@ -758,7 +752,7 @@ namespace WIM_Calibration
             this.btnSingleDualSettings.TabIndex = 55;
             this.btnSingleDualSettings.Text = "Set Single/Dual Lane";
             this.btnSingleDualSettings.UseVisualStyleBackColor = true;
-            this.btnSingleDualSettings.Click += new EventHandler(this.btnRadioSettings_Click);
+            this.btnSingleDualSettings.Click += new EventHandler(this.btnSingleDualSettings_Click);
             // 
             // btnReboot
             // 
