@@ -488,7 +488,7 @@ namespace WIM_Calibration
 
                 for (int i = 0; i < Message.AxleSpacing.Count(); i++)
                 {
-                    Message.AxleSpacing[i] = Message.AxleSpacing[i] * .3048; ;
+                    Message.AxleSpacing[i] = Message.AxleSpacing[i] * .3048;
                 }
 
                 for (int scale = 0; scale < Message.ScaleAxleIdWeight.GetLength(0); scale++)
@@ -676,79 +676,79 @@ namespace WIM_Calibration
                     if (LSWIM)
                     {
                         localSPP.EnableCalibration("A");
-                        localSPP.SetDynamicFactor('A', (int)((Double.Parse(New1.Text.ToString())) * 10000));
+                        localSPP.SetDynamicFactor('A', (int)(Double.Parse(New1.Text) * 10000));
                     }
                     else
                     {
                         localSPP.EnableCalibration("@");
-                        localSPP.SetStaggerFactor('A', (int)(((Double.Parse(New1.Text.ToString())))  * 10000));
+                        localSPP.SetStaggerFactor('A', (int)(Double.Parse(New1.Text) * 10000));
                     }
                     CalFactorsSet = true;
                 }
                 else if (!compareDynCal(New2.Text, Current2.Text) && double.TryParse(New2.Text, out dTemp) && dTemp < 100 && dTemp > 0)
                 {
                     localSPP.EnableCalibration("@");
-                    localSPP.SetStaggerFactor('B', (int)((Double.Parse(New2.Text.ToString())) * 10000));
+                    localSPP.SetStaggerFactor('B', (int)(Double.Parse(New2.Text) * 10000));
                     CalFactorsSet = true;
                 }
                 else if (!compareDynCal(New3.Text, Current3.Text) && double.TryParse(New3.Text, out dTemp) && dTemp < 100 && dTemp > 0)
                 {
                     localSPP.EnableCalibration("@");
-                    localSPP.SetStaggerFactor('C', (int)((Double.Parse(New3.Text.ToString())) * 10000));
+                    localSPP.SetStaggerFactor('C', (int)(Double.Parse(New3.Text) * 10000));
                     CalFactorsSet = true;
                 }
                 else if (!compareDynCal(New4.Text, Current4.Text) && double.TryParse(New4.Text, out dTemp) && dTemp < 100 && dTemp > 0)
                 {
                     localSPP.EnableCalibration("@");
-                    localSPP.SetStaggerFactor('D', (int)((Double.Parse(New4.Text.ToString())) * 10000));
+                    localSPP.SetStaggerFactor('D', (int)(Double.Parse(New4.Text) * 10000));
                     CalFactorsSet = true;
                 }
                 else if (!compareDynCal(New5.Text, Current5.Text) && double.TryParse(New5.Text, out dTemp) && dTemp < 100 && dTemp > 0)
                 {
                     localSPP.EnableCalibration("@");
-                    localSPP.SetStaggerFactor('E', (int)((Double.Parse(New5.Text.ToString())) * 10000));
+                    localSPP.SetStaggerFactor('E', (int)(Double.Parse(New5.Text) * 10000));
                     CalFactorsSet = true;
                 }
                 else if (!compareDynCal(New6.Text, Current6.Text) && double.TryParse(New6.Text, out dTemp) && dTemp < 100 && dTemp > 0)
                 {
                     localSPP.EnableCalibration("@");
-                    localSPP.SetStaggerFactor('F', (int)((Double.Parse(New6.Text.ToString())) * 10000));
+                    localSPP.SetStaggerFactor('F', (int)(Double.Parse(New6.Text) * 10000));
                     CalFactorsSet = true;
                 }
                 else if (!compareDynCal(New7.Text, Current7.Text) && double.TryParse(New7.Text, out dTemp) && dTemp < 100 && dTemp > 0)
                 {
                     localSPP.EnableCalibration("@");
-                    localSPP.SetStaggerFactor('G', (int)((Double.Parse(New7.Text.ToString())) * 10000));
+                    localSPP.SetStaggerFactor('G', (int)(Double.Parse(New7.Text) * 10000));
                     CalFactorsSet = true;
                 }
                 else if (!compareDynCal(New8.Text, Current8.Text) && double.TryParse(New8.Text, out dTemp) && dTemp < 100 && dTemp > 0)
                 {
                     localSPP.EnableCalibration("@");
-                    localSPP.SetStaggerFactor('H', (int)((Double.Parse(New8.Text.ToString())) * 10000));
+                    localSPP.SetStaggerFactor('H', (int)(Double.Parse(New8.Text) * 10000));
                     CalFactorsSet = true;
                 }
                 else if (!compareDynCal(New9.Text, Current9.Text) && double.TryParse(New9.Text, out dTemp) && dTemp < 100 && dTemp > 0)
                 {
                     localSPP.EnableCalibration("@");
-                    localSPP.SetStaggerFactor('I', (int)((Double.Parse(New9.Text.ToString())) * 10000));
+                    localSPP.SetStaggerFactor('I', (int)(Double.Parse(New9.Text) * 10000));
                     CalFactorsSet = true;
                 }
                 else if (!compareDynCal(New10.Text, Current10.Text) && double.TryParse(New10.Text, out dTemp) && dTemp < 100 && dTemp > 0)
                 {
                     localSPP.EnableCalibration("@");
-                    localSPP.SetStaggerFactor('J', (int)((Double.Parse(New10.Text.ToString())) * 10000));
+                    localSPP.SetStaggerFactor('J', (int)(Double.Parse(New10.Text) * 10000));
                     CalFactorsSet = true;
                 }
                 else if (!compareDynCal(New11.Text, Current11.Text) && double.TryParse(New11.Text, out dTemp) && dTemp < 100 && dTemp > 0)
                 {
                     localSPP.EnableCalibration("@");
-                    localSPP.SetStaggerFactor('K', (int)((Double.Parse(New11.Text.ToString())) * 10000));
+                    localSPP.SetStaggerFactor('K', (int)(Double.Parse(New11.Text) * 10000));
                     CalFactorsSet = true;
                 }
                 else if (!compareDynCal(New12.Text, Current12.Text) && double.TryParse(New12.Text, out dTemp) && dTemp < 100 && dTemp > 0)
                 {
                     localSPP.EnableCalibration("@");
-                    localSPP.SetStaggerFactor('L', (int)((Double.Parse(New12.Text.ToString())) * 10000));
+                    localSPP.SetStaggerFactor('L', (int)(Double.Parse(New12.Text) * 10000));
                     CalFactorsSet = true;
                 }
                 else
@@ -1612,18 +1612,18 @@ namespace WIM_Calibration
         {
             for (int i = 0; i < 1; i++)
             {
-                Vehicle vangel;
+                Vehicle testVehicle;
 
-                vangel = new Vehicle();
+                testVehicle = new Vehicle();
 
-                vangel.Speed = 60;
-                vangel.TotalWeight = 80500;
+                testVehicle.Speed = 60;
+                testVehicle.TotalWeight = 80500;
 
 
-                vangel.AxleCountPerScale = new [] { 5, 5, 5, 5, 5, 5, 5, 5 };
-                vangel.AxleWeight = new[] { 13000.0, 17500, 17500, 16000, 16500 };
-                vangel.AxleSpacing = new double[] { 9.5, 4.5, 22, 3 };
-                vangel.ScaleAxleIdWeight = new double[,] {{6500,8750,8750,8000,8250},
+                testVehicle.AxleCountPerScale = new [] { 5, 5, 5, 5, 5, 5, 5, 5 };
+                testVehicle.AxleWeight = new[] { 13000.0, 17500, 17500, 16000, 16500 };
+                testVehicle.AxleSpacing = new double[] { 9.5, 4.5, 22, 3 };
+                testVehicle.ScaleAxleIdWeight = new double[,] {{6500,8750,8750,8000,8250},
                                                                 {6500,8750,8750,8000,8250},
                                                                 {6500,8750,8750,8000,8250},
                                                                 {6500,8750,8750,8000,8250},
@@ -1635,7 +1635,7 @@ namespace WIM_Calibration
                                                                 {6500,8750,8750,8000,8250},
                                                                 {6500,8750,8750,8000,8250},
                                                                 {6500,8750,8750,8000,8250}};
-                localSPP_Dynamic_Vehicle_Complete(vangel, null);
+                localSPP_Dynamic_Vehicle_Complete(testVehicle, null);
             }
 
         }
